@@ -1,4 +1,5 @@
 using System;
+using ZalriViaTimeAndPlace = Utils.TimeAndPlace;
 
 namespace ClassDefinitions
 {

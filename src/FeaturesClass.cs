@@ -1,3 +1,5 @@
+using ZalriViaTimeAndPlace = Utils.TimeAndPlace;
+
 namespace ClassDefinitions
 {
     /// <summary>

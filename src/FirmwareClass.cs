@@ -1,3 +1,6 @@
+using ZalriVia = DigPilot;
+using ZalriViaTimeAndPlace = Utils.TimeAndPlace;
+
 namespace ClassDefinitions
 {
     /// <summary>

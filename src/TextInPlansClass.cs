@@ -1,5 +1,5 @@
 using System.Drawing;
-using DigPilotMath.Vector;
+using DigPilot.Core.Location.Vector;
 using Microsoft.DirectX;
 
 namespace ClassDefinitions

@@ -1,3 +1,5 @@
+using DigPilotTimeAndPlace = Utils.TimeAndPlace;
+
 namespace ClassDefinitions
 {
     using System;
