@@ -265,17 +265,17 @@ namespace ClassDefinitions
         }
 
         /// <summary>
-        /// Sort key wrapper; the field named siteBasePath holds the company name.
+        /// Sort key wrapper that holds the user and its company name.
         /// </summary>
         private sealed class comparerClass : IComparable
         {
             public UserClass user;
-            public string siteBasePath;
+            public string companyName;
 
-            public comparerClass(UserClass user, string siteBasePath)
+            public comparerClass(UserClass user, string companyName)
             {
                 this.user = user;
-                this.siteBasePath = siteBasePath;
+                this.companyName = companyName;
             }
 
             public int CompareTo(object myComparerClass)
@@ -287,7 +287,7 @@ namespace ClassDefinitions
                 // string.Compare sorts null before any string, so users without a company name
                 // come first. It uses the current culture, so the order can differ between
                 // machines.
-                int result = string.Compare(this.siteBasePath, otherComparerClass.siteBasePath);
+                int result = string.Compare(this.companyName, otherComparerClass.companyName);
 
                 if (result != 0)
                 {
