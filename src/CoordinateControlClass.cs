@@ -53,8 +53,7 @@ namespace ClassDefinitions
         /// </summary>
         public double GetHorisontalOffset(int controlPointIndex)
         {
-            double returnValue = Math.Sqrt(Math.Pow(xDifference[controlPointIndex], 2) + Math.Pow(yDifference[controlPointIndex], 2));
-            return returnValue;
+            return Math.Sqrt(Math.Pow(xDifference[controlPointIndex], 2) + Math.Pow(yDifference[controlPointIndex], 2));
         }
 
     }
